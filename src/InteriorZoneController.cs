@@ -1,0 +1,5 @@
+using UnityEngine;
+public class InteriorZoneController : MonoBehaviour
+{
+    public static bool isInside;
+}

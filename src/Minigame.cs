@@ -1,0 +1,4 @@
+public class Minigame
+{
+    public bool isSafeSpot;
+}

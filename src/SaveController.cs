@@ -1,0 +1,5 @@
+using UnityEngine;
+public class SaveController : MonoBehaviour
+{
+    public static int currentProfileId = -1;
+}
