@@ -9,6 +9,7 @@ while (days == 0 || hours < 12)
     Engine.Frame(1f / 60f);
     if (hours != hour) Console.WriteLine($"day {days} {hours:00}:{minutes:00} turnDay {turnDay} lightPower {weather.lightPower} nightBrightness {weather.tenkoku.nightBrightness:0.00} overallVolume {weather.tenkoku.overallVolume}");
 }
+Console.WriteLine($"uniqueId {GameObject.FindObjectOfType<UniqueId>().uniqueId}");
 
 public static class Scene
 {
@@ -22,6 +23,7 @@ public static class Scene
         world.AddComponent<LoadingController>();
         world.AddComponent<PlayerController>();
         world.AddComponent<MinigamesContainer>();
+        world.AddComponent<UniqueId>();
         return world.AddComponent<WeatherController>();
     }
 }

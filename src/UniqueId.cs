@@ -13,5 +13,16 @@ public class UniqueId : MonoBehaviour
     /// </summary>
     private static Dictionary<string, UniqueId> allGuids = new Dictionary<string, UniqueId>();
 
+    private void Update()
+    {
+        if (stopUpdateId) return;
+
+        if (string.IsNullOrEmpty(uniqueId) || (allGuids.TryGetValue(uniqueId, out var holder) && holder != this && holder != null))
+        {
+            uniqueId = System.Guid.NewGuid().ToString();
+        }
+        allGuids[uniqueId] = this;
+    }
+
    
 }

@@ -93,4 +93,15 @@ public class WeatherTests
         Assert.Equal((true, Time.time + 1f, false), (PlayerController.instance.wasInside, instance.insideTimeForWindows, InteriorZoneController.isInside));
     }
 
+    [Fact]
+    public void UniqueIdsDiffer()
+    {
+        var ids = new UniqueId[5];
+        for (int i = 0; i < 5; i++) ids[i] = new GameObject().AddComponent<UniqueId>();
+        (ids[0].uniqueId, ids[1].uniqueId, ids[4].uniqueId, ids[4].stopUpdateId) = ("id", "id", "id", true);
+        Frame();
+        Frame();
+        Assert.Equal(("id", "id"), (ids[0].uniqueId, ids[4].uniqueId));
+        Assert.Distinct(System.Array.ConvertAll(ids[..4], id => id.uniqueId));
+    }
 }
