@@ -116,7 +116,7 @@ public class WeatherController : MonoBehaviour
             wasNightVision = true;
             // Skips the indoor and outdoor brightness targets, but the loading mute and inside
             // tracking below still run.
-            goto Try;
+            goto AfterBrightness;
         }
 
         if (InteriorZoneController.isInside)
@@ -139,7 +139,7 @@ public class WeatherController : MonoBehaviour
 
                 tenkoku.nightBrightness = Mathf.SmoothDamp(tenkoku.nightBrightness, 0.3f, ref lSpeed, 0.7f);
                 wasNightVision = false;
-                goto Try;
+                goto AfterBrightness;
             }
         }
 
@@ -158,7 +158,7 @@ public class WeatherController : MonoBehaviour
 
 
 
-    Try:
+    AfterBrightness:
 
 
         if (LoadingController.instance.isLoading)
